@@ -1,0 +1,61 @@
+using AssemblyLogs;
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace CaltaRa.CommonAssets
+{
+    /// <summary>
+    /// Asks the user for a target file and writes the headers and rows as comma-separated lines.
+    /// </summary>
+    class CWriteReports
+    {
+        public void WriteCSV(string[] headers, string[][] data, ILogger logger)
+        {
+            try
+            {
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.DefaultExt = "csv";
+                // The default name is the tool name with spaces replaced by underscores, plus a
+                // timestamp. For example, "Excel Merge" gives Excel_Merge_dd_MM_yyyy_HH_mm_ss,
+                // filled with the current time.
+                saveFileDialog.FileName = Properties.Settings.ToolName.Replace(" ", "_") + "_" + System.DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss");
+                saveFileDialog.Filter = "csv File (*.csv)|*.csv";
+
+                // If the dialog is cancelled, nothing is written and no message is shown.
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // StreamWriter replaces any existing file with this name and writes UTF-8.
+                    using (StreamWriter writer = new StreamWriter(saveFileDialog.FileName))
+                    {
+                        writer.WriteLine(string.Join(",", headers));
+
+                        // Empty data produces a file that holds only the header line. A null
+                        // headers or data array throws, is logged with code 46, and no success
+                        // message is shown.
+                        foreach (string[] record in data)
+                        {
+                            writer.WriteLine(string.Join(",", record));
+                        }
+                    }
+                    CMessageBox.Show("Reports has been downloaded successfully.");
+                }
+            }
+            catch (Exception ex)
+            {
+                string lstrErrorMessage1 = string.Empty;
+                lstrErrorMessage1 = ex.Message;
+
+                Exception rootexp = ex;
+
+                while (ex.InnerException != null)
+                {
+                    lstrErrorMessage1 += " " + ex.InnerException.Message;
+                    ex = ex.InnerException;
+                }
+                lstrErrorMessage1 = lstrErrorMessage1 + " Stack Trace: " + rootexp.StackTrace;
+                logger.WriteLog(lstrErrorMessage1, 46, System.Reflection.MethodInfo.GetCurrentMethod().Name);
+            }
+        }
+    }
+}
