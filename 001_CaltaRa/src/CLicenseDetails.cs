@@ -93,15 +93,4 @@ namespace CaltaRa
             }
         }
     }
-
-    /// <summary>
-    /// Order fixes the int values 0, 1 and 2 used to index imageListIcon and imageListProductImage
-    /// in both dialogs.
-    /// </summary>
-    public enum ENCompanyIcon
-    {
-        KERNEL,
-        JALRATIA,
-        OBVEZA
-    }
 }

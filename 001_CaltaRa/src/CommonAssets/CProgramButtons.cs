@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using AssemblyLogs;
-using CaltaRa.ToolControls.CPanelViewPage;
+using static CaltaRa.ToolControls.CPanelViewPage;
 
 namespace CaltaRa.CommonAssets
 {

@@ -1,5 +1,5 @@
 using AssemblyLogs;
-using CaltaRa.ToolControls.CHomePage;
+using static CaltaRa.ToolControls.CHomePage;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -71,7 +71,7 @@ namespace CaltaRa.CommonAssets
                     // can bring it back.
                     if (isActivated)
                     {
-                        if (tagIndex == (int)ENBuyButton.BUY)
+                        if (tagIndex == (int)ENSupportPanel.BUY)
                             CreatedButton.Hide();
                     }
                     tagIndex++;
@@ -105,7 +105,7 @@ namespace CaltaRa.CommonAssets
                 foreach (Control ctr in flowLayoutPanel.Controls)
                 {
                     Button ClickedButton = ctr as Button;
-                    if (Convert.ToInt32(ClickedButton.Tag) == (int)ENBuyButton.BUY)
+                    if (Convert.ToInt32(ClickedButton.Tag) == (int)ENSupportPanel.BUY)
                         ClickedButton.Hide();
                 }
             }
@@ -131,7 +131,7 @@ namespace CaltaRa.CommonAssets
                 foreach (Control ctr in flowLayoutPanel.Controls)
                 {
                     Button ClickedButton = ctr as Button;
-                    if (Convert.ToInt32(ClickedButton.Tag) == (int)ENBuyButton.BUY)
+                    if (Convert.ToInt32(ClickedButton.Tag) == (int)ENSupportPanel.BUY)
                         ClickedButton.Show();
                 }
             }

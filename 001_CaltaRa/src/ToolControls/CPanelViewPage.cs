@@ -9,9 +9,9 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using static CaltaRa.CommonAssets.CMessageBox;
+using static CaltaRa.CMessageBox;
 using static CaltaRa.CommonAssets.CProgramButtons;
-using static CaltaRa.CommonAssets.ENEnum;
+using LicenseStandardDLL;
 using static CaltaRa.CommonAssets.CSupportPanel;
 using CExcelSplitterAndMerge;
 
@@ -440,7 +440,7 @@ namespace CaltaRa.ToolControls
                             }
                             else
                             {
-                                if (m_objSplitAndMergeOptions.SplitOption == SplitOption.enWorksheet)
+                                if (m_objSplitAndMergeOptions.SplitOption == SplitOption.SplitBySheet)
                                 {
                                     strMessage = "Trial version will Split 25 Items per Excel sheet. Would you like to proceed with purchasing a license?";
                                 }

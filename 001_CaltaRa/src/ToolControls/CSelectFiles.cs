@@ -80,8 +80,8 @@ namespace CaltaRa.ToolControls
                 }
             }
 
-            //For EMAILXPORT.
-            if (CProjectAttribute.GetCompanyIconType() ==  ENCompanyIcon.EMAILXPORT)
+            //For JALRATIA.
+            if (CProjectAttribute.GetCompanyIconType() ==  ENCompanyIcon.JALRATIA)
             {
                 // For this icon type, the cell selection background matches the control
                 // background.

@@ -48,7 +48,7 @@ namespace CaltaRa.ToolControls
             tp.SetToolTip(lnkLbl_ViewReports, "Save reports");
 
             // This check is repeated in Load to match the selection colour of the grid.
-            if (CProjectAttribute.GetCompanyIconType() == ENCompanyIcon.EMAILXPORT)
+            if (CProjectAttribute.GetCompanyIconType() == ENCompanyIcon.JALRATIA)
             {
                 this.BackColor = Color.FromArgb(241, 249, 255);
             }
@@ -156,7 +156,7 @@ namespace CaltaRa.ToolControls
         {
             try
             {
-                if (CProjectAttribute.GetCompanyIconType() == ENCompanyIcon.EMAILXPORT)
+                if (CProjectAttribute.GetCompanyIconType() == ENCompanyIcon.JALRATIA)
                 {
                     dtGrdView_Status.DefaultCellStyle.SelectionBackColor = Color.FromArgb(241, 249, 255);
                 }

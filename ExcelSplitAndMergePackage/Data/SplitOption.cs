@@ -1,0 +1,9 @@
+namespace ExcelSplitAndMergePackage.Data
+{
+    public enum SplitOption
+    {
+        SplitByRow,
+        SplitBySize,
+        SplitBySheet
+    }
+}
