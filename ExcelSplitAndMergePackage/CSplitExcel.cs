@@ -400,7 +400,8 @@ namespace ExcelSplitAndMergePackage
 
             using (MemoryStream ms = new MemoryStream())
             {
-                using (ZipOutputStream zip = new ZipOutputStream(ms))
+                // Without Zip64 extras, which spreadsheet programs refuse in an ods.
+                using (ZipOutputStream zip = new ZipOutputStream(ms) { UseZip64 = UseZip64.Off })
                 {
                     // The format asks for the media type first, stored uncompressed.
                     byte[] mimetype = Encoding.ASCII.GetBytes("application/vnd.oasis.opendocument.spreadsheet");

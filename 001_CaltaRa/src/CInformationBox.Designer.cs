@@ -50,7 +50,7 @@ namespace CaltaRa
             btn_Buy.Location = new System.Drawing.Point(116, 13);
             btn_Buy.Name = "btn_Buy";
             btn_Buy.Size = new System.Drawing.Size(110, 34);
-            btn_Buy.TabIndex = 1;
+            btn_Buy.TabIndex = 2;
             btn_Buy.Text = "Buy Now";
             btn_Buy.UseVisualStyleBackColor = false;
             // 
@@ -65,7 +65,7 @@ namespace CaltaRa
             btn_ContinueTrial.Location = new System.Drawing.Point(232, 13);
             btn_ContinueTrial.Name = "btn_ContinueTrial";
             btn_ContinueTrial.Size = new System.Drawing.Size(120, 34);
-            btn_ContinueTrial.TabIndex = 2;
+            btn_ContinueTrial.TabIndex = 1;
             btn_ContinueTrial.Text = "Continue Trial";
             btn_ContinueTrial.UseVisualStyleBackColor = false;
             // 
@@ -95,11 +95,10 @@ namespace CaltaRa
             // 
             // lbl_Message
             // 
-            lbl_Message.AutoSize = true;
             lbl_Message.Font = new System.Drawing.Font("Arial Unicode MS", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lbl_Message.Location = new System.Drawing.Point(74, 31);
+            lbl_Message.Location = new System.Drawing.Point(74, 16);
             lbl_Message.Name = "lbl_Message";
-            lbl_Message.Size = new System.Drawing.Size(44, 53);
+            lbl_Message.Size = new System.Drawing.Size(380, 66);
             lbl_Message.TabIndex = 5;
             lbl_Message.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             lbl_Message.UseCompatibleTextRendering = true;

@@ -19,8 +19,6 @@ namespace CaltaRa
             objTool.SetToolTip(btn_Buy, "Buy and activate a license");
             objTool.SetToolTip(btn_ContinueTrial, "Continue with the trial version");
             objTool.SetToolTip(btn_Cancel, "Cancel");
-            // Wraps at 340 pixels, growing in height as the message needs.
-            lbl_Message.MaximumSize = new Size(340, 0);
             lbl_Message.Text = strMessage;
             pictureBox1.Image = SystemIcons.Question.ToBitmap();
 
