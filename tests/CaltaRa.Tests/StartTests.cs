@@ -1,6 +1,7 @@
-using CaltaRa;
+using AssemblyLogs;
+using CaltaRa.CommonAssets;
 using CaltaRa.ToolControls;
-using System.Linq;
+using ExcelSplitAndMergePackage.Data;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,9 +26,7 @@ namespace CaltaRa.Tests
 
         internal static void Click(Control parent, string strText)
         {
-            Button button = parent.Controls.Find("btn_" + strText, true).OfType<Button>().FirstOrDefault(b => b.Visible && b.Text == strText)
-                            ?? Find<Button>(parent, strText);
-            button.PerformClick();
+            Find<Button>(parent, strText).PerformClick();
             Application.DoEvents();
         }
 
@@ -52,6 +51,33 @@ namespace CaltaRa.Tests
                 Click(wizard, "Back");
                 Assert.NotNull(Find<CHomePage>(form));
                 Assert.Null(Find<CPanelViewPage>(form));
+            }
+        }
+
+        private class FixedFolder : IBrowse
+        {
+            public string FolderPath()
+            {
+                return "/tmp/merged";
+            }
+        }
+
+        [Fact]
+        public void MergeOptionStoresTheBrowsedFolderAndMarksTheRunAsAMerge()
+        {
+            CSplitAndMergeOptions options = new CSplitAndMergeOptions();
+            using (Form host = new Form())
+            {
+                CMergeOption page = new CMergeOption(CLogger.GetInstance(), options, new FixedFolder());
+                host.Controls.Add(page);
+                host.Show();
+                Application.DoEvents();
+
+                Click(page, "Browse");
+
+                Assert.True(page.Validate());
+                Assert.Equal("/tmp/merged", options.DestinationPath);
+                Assert.True(options.IsMerge);
             }
         }
     }
