@@ -224,22 +224,18 @@ namespace ExcelSplitAndMergePackage
         {
             Func<int, bool> fits = iCount => BuildPart(strFormat, strSheetName, rows.GetRange(iStart, iCount)).Length <= m_objOptions.SplitIntoSize;
             int iRemaining = rows.Count - iStart;
-            int iLow = 1, iHigh = 1;
             if (!fits(1))
             {
                 return 1;
             }
-            // Doubles until a count no longer fits, then halves the gap between the two.
-            while (iHigh < iRemaining && fits(Math.Min(iHigh * 2, iRemaining)))
+            // Doubles while the count fits, then halves the gap between the last fit and the first
+            // miss.
+            int iLow = 1;
+            while (iLow < iRemaining && fits(Math.Min(iLow * 2, iRemaining)))
             {
-                iHigh = Math.Min(iHigh * 2, iRemaining);
+                iLow = Math.Min(iLow * 2, iRemaining);
             }
-            if (iHigh == iRemaining)
-            {
-                return iRemaining;
-            }
-            iLow = iHigh;
-            iHigh = Math.Min(iHigh * 2, iRemaining);
+            int iHigh = Math.Min(iLow * 2, iRemaining);
             while (iHigh - iLow > 1)
             {
                 int iMid = (iLow + iHigh) / 2;

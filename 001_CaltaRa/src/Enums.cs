@@ -18,7 +18,7 @@ namespace CaltaRa
 
     /// <summary>
     /// Three vendors each have four tools: Excel splitter, Excel merge, CSV splitter and CSV merge,
-    /// numbered 0 to 11.
+    /// numbered 0 to 11; the JALRATIA tools follow from 12.
     /// </summary>
     public enum ENTool
     {

@@ -44,7 +44,7 @@ namespace CaltaRa.Properties
         /// Licence details shown by CLicenseDetails.
         /// </summary>
         public static string LicenseType = string.Empty;
-        public static int RemainingDays;
+        public static int RemainingDays = 0;
         public static string[] Files = new string[0];
 
         /// <summary>
