@@ -137,6 +137,14 @@ namespace ExcelSplitAndMergePackage
             OnProcessCompleted?.Invoke(files.Count - 1, true);
         }
 
+        /// <summary>
+        /// Without an active licence, only the first TRIAL_ROW_LIMIT data rows.
+        /// </summary>
+        private List<object[]> LimitForTrial(List<object[]> rows)
+        {
+            return !m_isLicenseActivate && rows.Count > TRIAL_ROW_LIMIT ? rows.GetRange(0, TRIAL_ROW_LIMIT) : rows;
+        }
+
         private void ReportStopped(int iFromIndex, int iCount, int iSuccessCount, int iFailureCount)
         {
             for (int j = iFromIndex; j < iCount; j++)
@@ -168,10 +176,7 @@ namespace ExcelSplitAndMergePackage
                     heading = rows.GetRange(0, iHeadingCount);
                     rows = rows.GetRange(iHeadingCount, rows.Count - iHeadingCount);
                 }
-                if (!m_isLicenseActivate && rows.Count > TRIAL_ROW_LIMIT)
-                {
-                    rows = rows.GetRange(0, TRIAL_ROW_LIMIT);
-                }
+                rows = LimitForTrial(rows);
 
                 string strPartName = strBaseName + "_" + objSheet.SheetName;
                 if (m_objOptions.SplitOption == SplitOption.SplitBySheet)
@@ -479,11 +484,7 @@ namespace ExcelSplitAndMergePackage
             for (int i = 0; i < objWorkbook.NumberOfSheets; i++)
             {
                 ISheet objSheet = objWorkbook.GetSheetAt(i);
-                List<object[]> rows = ReadRows(objSheet, token);
-                if (!m_isLicenseActivate && rows.Count > TRIAL_ROW_LIMIT)
-                {
-                    rows = rows.GetRange(0, TRIAL_ROW_LIMIT);
-                }
+                List<object[]> rows = LimitForTrial(ReadRows(objSheet, token));
                 string strName = MergedSheetName(strBaseName + "_" + objSheet.SheetName, usedNames);
                 WriteRows(objMergedWorkbook, objMergedWorkbook.CreateSheet(strName), rows);
                 iRecordCount += rows.Count;

@@ -43,7 +43,7 @@ namespace CaltaRa
             m_bytesIV = iv;
             m_bytesKey = key;
             this.Text = Properties.Settings.ToolName;
-            ShowPage(new CHomePage(ChoiceClicked, m_objLogger, m_isActivated));
+            GoToHomePage(0);
         }
 
         private void ShowPage(UserControl objPage)
