@@ -85,7 +85,7 @@ namespace CaltaRa
                 Exception objCurrExp = ex;
                 while (ex.InnerException != null)
                 {
-                    strDetailedMessage = " " + ex.InnerException.Message;
+                    strDetailedMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strDetailedMessage = strDetailedMessage + " " + "Stack Trace: " + objCurrExp.StackTrace;

@@ -19,7 +19,10 @@ namespace CaltaRa
 
             this.Text = Properties.Settings.ToolName;
 
-            Icon = Icon.FromHandle((new Bitmap(imageListIcon.Images[(int)(CProjectAttribute.GetCompanyIconType())], new System.Drawing.Size(16, 16))).GetHicon());
+            using (Bitmap objIconBitmap = new Bitmap(imageListIcon.Images[(int)(CProjectAttribute.GetCompanyIconType())], new System.Drawing.Size(16, 16)))
+            {
+                Icon = Icon.FromHandle(objIconBitmap.GetHicon());
+            }
         }
 
         public static DialogResult Show(string strMessage)

@@ -106,7 +106,7 @@ namespace CaltaRa
                 Exception objCurrExp = ex;
                 while (ex.InnerException != null)
                 {
-                    strDetailedMessage = " " + ex.InnerException.Message;
+                    strDetailedMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strDetailedMessage = strDetailedMessage + " " + "Stack Trace: " + objCurrExp.StackTrace;
@@ -209,7 +209,7 @@ namespace CaltaRa
                 Exception objCurrExp = ex;
                 while (ex.InnerException != null)
                 {
-                    strDetailedMessage = " " + ex.InnerException.Message;
+                    strDetailedMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strDetailedMessage = strDetailedMessage + " " + "Stack Trace: " + objCurrExp.StackTrace;

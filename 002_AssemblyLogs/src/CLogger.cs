@@ -68,8 +68,10 @@ namespace AssemblyLogs
             {
                 // The shared lock keeps lines from different threads from interleaving. It also
                 // means no two appends to the file run at the same moment from this process.
+                // One clock read gives the date and the time, so they agree across midnight.
+                DateTime dtNow = DateTime.Now;
                 File.AppendAllText(_strLogPath,
-                      DateTime.Now.ToString("yyyy-MM-dd") + "  " + DateTime.Now.ToLongTimeString() + ",  " + processID + ", " + threadID + ", " + iLineNumber + ", " + strMethodName + ", [" + strMessage + "]" + "\n");
+                      dtNow.ToString("yyyy-MM-dd") + "  " + dtNow.ToLongTimeString() + ",  " + processID + ", " + threadID + ", " + iLineNumber + ", " + strMethodName + ", [" + strMessage + "]" + "\n");
             }
         }
     }

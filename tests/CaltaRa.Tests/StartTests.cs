@@ -2,6 +2,9 @@ using AssemblyLogs;
 using CaltaRa.CommonAssets;
 using CaltaRa.ToolControls;
 using ExcelSplitAndMergePackage.Data;
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -78,6 +81,70 @@ namespace CaltaRa.Tests
                 Assert.True(page.Validate());
                 Assert.Equal("/tmp/merged", options.DestinationPath);
                 Assert.True(options.IsMerge);
+            }
+        }
+
+        [Fact]
+        public void SizeUnitBackToKbLetsTheSizeGrowPast1024()
+        {
+            using (Form host = new Form())
+            {
+                CSplitBySizeControls controls = new CSplitBySizeControls(CLogger.GetInstance());
+                host.Controls.Add(controls);
+                host.Show();
+                Application.DoEvents();
+
+                ComboBox unit = Find<ComboBox>(controls);
+                unit.Text = "GB";
+                unit.Text = "KB";
+                Find<NumericUpDown>(controls).Value = 2048;
+
+                Assert.Equal(2048, controls.GetSplitSize());
+                Assert.Equal("KB", controls.GetSizeUnit());
+            }
+        }
+
+        [Fact]
+        public void SaveReportsKeepsAValueWithACommaOrQuoteInOneColumn()
+        {
+            string strReport = Path.Combine(Path.GetTempPath(), "CaltaRaReport_" + Guid.NewGuid().ToString("N") + ".csv");
+            // Answers the save dialog with the report's path, then closes the success message.
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is CMessageBox)
+                        {
+                            form.Close();
+                            continue;
+                        }
+                        Button save = Find<Button>(form, "Save");
+                        ComboBox name = form.Controls.OfType<ComboBox>().FirstOrDefault(box => box.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (save != null && name != null)
+                        {
+                            name.Text = strReport;
+                            save.PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+
+                new CWriteReports().WriteCSV(new[] { "Source Path", "Destination Path", "Record Count", "Split Status" },
+                                             new[] { new[] { "/tmp/Sales, 2026.xlsx", "/tmp/Say \"hi\"", "75", "Success" } },
+                                             CLogger.GetInstance());
+            }
+
+            try
+            {
+                Assert.Equal(new[] { "Source Path,Destination Path,Record Count,Split Status",
+                                     "\"/tmp/Sales, 2026.xlsx\",\"/tmp/Say \"\"hi\"\"\",75,Success" },
+                             File.ReadAllLines(strReport));
+            }
+            finally
+            {
+                File.Delete(strReport);
             }
         }
     }

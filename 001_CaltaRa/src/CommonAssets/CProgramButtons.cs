@@ -243,11 +243,11 @@ namespace CaltaRa.CommonAssets
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
                 Exception inn = ex;
-                // Each pass replaces the message rather than appending, so only the innermost
-                // message survives; the stack trace comes from the outermost exception.
+                // Each pass appends the inner message, so every message is kept; the stack trace
+                // comes from the outermost exception.
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -281,8 +281,8 @@ namespace CaltaRa.CommonAssets
 
         }
         /// <summary>
-        /// Only shows or hides buttons, never resets them, so visibility from earlier pages carries
-        /// over. strUserChoice must be exactly "Split" or "Merge"; any other value changes nothing
+        /// Only shows or hides buttons; the first page hides the ones that share its slots, while
+        /// the later pages let visibility from earlier pages carry over. strUserChoice must be exactly "Split" or "Merge"; any other value changes nothing
         /// on the choice and process pages.
         /// </summary>
         public void DisplayButtons(int iPageIndex, String strUserChoice, Boolean isProcessComplete)
@@ -293,6 +293,11 @@ namespace CaltaRa.CommonAssets
                 {
                     this.btn_Back.Visible = true;
                     this.btn_Next.Visible = true;
+                    // Coming back from a later page, the buttons that shared these slots go.
+                    this.btn_Split.Visible = false;
+                    this.btn_Merge.Visible = false;
+                    this.btn_Home.Visible = false;
+                    this.btn_Finish.Visible = false;
                 }
 
                 else if (iPageIndex == (int)ENWizardPages.SELECT_USER_CHOICE)
@@ -343,7 +348,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -374,7 +379,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -396,7 +401,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -418,7 +423,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -444,7 +449,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -466,7 +471,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -491,7 +496,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -513,7 +518,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;

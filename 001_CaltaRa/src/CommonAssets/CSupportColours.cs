@@ -102,7 +102,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;

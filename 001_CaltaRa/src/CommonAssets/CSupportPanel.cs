@@ -23,6 +23,8 @@ namespace CaltaRa.CommonAssets
         public static FlowLayoutPanel m_objFlowLayoutPanel;
         private static UpdateSupportPanel m_objUpdateSupportPanel;
         static bool IsActivated;
+        // One tooltip serves every hover of every support button.
+        static ToolTip m_objToolTipSupport = new ToolTip();
         /// <summary>
         /// Builds a vertical strip of six square icon buttons; on failure it logs and still returns
         /// the panel, possibly with fewer buttons.
@@ -85,7 +87,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -116,7 +118,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -142,7 +144,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -165,7 +167,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -182,10 +184,8 @@ namespace CaltaRa.CommonAssets
                 else
                     clickedButton.BackColor = Color.FromArgb(241, 196, 15);
 
-                // A new ToolTip is created on every hover rather than reused.
-                ToolTip toolTipSupport = new ToolTip();
                 // Direct unbox: Tag must hold a boxed int, as set in InitializeCustomSupportPanel.
-                toolTipSupport.SetToolTip(clickedButton, ToolTipMessage((int)clickedButton.Tag));
+                m_objToolTipSupport.SetToolTip(clickedButton, ToolTipMessage((int)clickedButton.Tag));
             }
             catch (Exception ex)
             {
@@ -194,7 +194,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -218,7 +218,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
@@ -262,7 +262,7 @@ namespace CaltaRa.CommonAssets
                 Exception inn = ex;
                 while (ex.InnerException != null)
                 {
-                    strErrorMessage = " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;

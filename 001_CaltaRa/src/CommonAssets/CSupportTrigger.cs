@@ -105,6 +105,7 @@ namespace CaltaRa.CommonAssets
                     case (Int32)BTNPOSITION.ABOUT_APPLICATION:
                         CAbout objCAbout = new CAbout(objLogger, IsActivated);
                         objCAbout.ShowDialog();
+                        objCAbout.Dispose();
                         break;
                     case (Int32)BTNPOSITION.ACTIVATE_TOOL:
                         {
@@ -128,6 +129,7 @@ namespace CaltaRa.CommonAssets
 
                             CLicenseForm objForm = new CLicenseForm(bytesInitVector, bytesPassPhrase, (Properties.Settings.ToolName), Properties.Settings.GetRKey(), Properties.Settings.GetRKey1());
                             var result = objForm.ShowDialog();
+                            objForm.Dispose();
 
                             // The buy button is hidden only on OK. Cancel or closing the form
                             // leaves the panel unchanged.

@@ -25,17 +25,21 @@ namespace CaltaRa.CommonAssets
                 // If the dialog is cancelled, nothing is written and no message is shown.
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // A value holding a comma, quote or line break is quoted, with its quotes
+                    // doubled, so it stays one column.
+                    Converter<string, string> toCsvField = value => value != null && value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
+
                     // StreamWriter replaces any existing file with this name and writes UTF-8.
                     using (StreamWriter writer = new StreamWriter(saveFileDialog.FileName))
                     {
-                        writer.WriteLine(string.Join(",", headers));
+                        writer.WriteLine(string.Join(",", Array.ConvertAll(headers, toCsvField)));
 
                         // Empty data produces a file that holds only the header line. A null
                         // headers or data array throws, is logged with code 46, and no success
                         // message is shown.
                         foreach (string[] record in data)
                         {
-                            writer.WriteLine(string.Join(",", record));
+                            writer.WriteLine(string.Join(",", Array.ConvertAll(record, toCsvField)));
                         }
                     }
                     CMessageBox.Show("Reports has been downloaded successfully.");

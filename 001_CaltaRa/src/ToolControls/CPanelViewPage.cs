@@ -248,9 +248,9 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    // Each inner message replaces the text gathered so far, so the log keeps only
-                    // the innermost message, with a leading space, plus the outer stack trace.
-                    strMessage = " " + objInner.InnerException.Message;
+                    // Each inner message is appended to the text gathered so far, with a leading
+                    // space; the outer stack trace follows.
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -278,7 +278,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -316,7 +316,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -361,7 +361,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -387,7 +387,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -519,7 +519,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -545,7 +545,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -570,7 +570,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -677,7 +677,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;
@@ -720,7 +720,7 @@ namespace CaltaRa.ToolControls
                 Exception objInner = ex;
                 while (objInner.InnerException != null)
                 {
-                    strMessage = " " + objInner.InnerException.Message;
+                    strMessage += " " + objInner.InnerException.Message;
                     objInner = objInner.InnerException;
                 }
                 strMessage += " Stack Trace: " + ex.StackTrace;

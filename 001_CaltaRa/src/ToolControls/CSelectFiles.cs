@@ -170,11 +170,11 @@ namespace CaltaRa.ToolControls
                             m_objLogger.WriteLog("The selected file is already added in the application. Please select another file.", 111, "btn_AddFile_Click");
                             CMessageBox.Show("The selected file is already added in the application. Please select another file.");
                         }
+                        // Only a chosen file is remembered. Path.GetDirectoryName takes the
+                        // directory of the first chosen file.
+                        Properties.Settings.Default.LastUsedDirectory = Path.GetDirectoryName(openFileDialog1.FileName);
+                        Properties.Settings.Default.Save();
                     }
-                    // This runs whether or not the dialog returned OK. Path.GetDirectoryName takes
-                    // the directory of the first chosen file.
-                    Properties.Settings.Default.LastUsedDirectory = Path.GetDirectoryName(openFileDialog1.FileName);
-                    Properties.Settings.Default.Save();
                 }
             }
             catch (Exception ex)
@@ -184,7 +184,7 @@ namespace CaltaRa.ToolControls
                 var stackTrace = ex;
                 while (ex.InnerException != null)
                 {
-                    exceptionMessage = " " + ex.InnerException.Message;
+                    exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
@@ -252,7 +252,7 @@ namespace CaltaRa.ToolControls
                 var stackTrace = ex;
                 while (ex.InnerException != null)
                 {
-                    exceptionMessage = " " + ex.InnerException.Message;
+                    exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
@@ -320,7 +320,7 @@ namespace CaltaRa.ToolControls
                 var stackTrace = ex;
                 while (ex.InnerException != null)
                 {
-                    exceptionMessage = " " + ex.InnerException.Message;
+                    exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
@@ -381,7 +381,7 @@ namespace CaltaRa.ToolControls
                 var stackTrace = ex;
                 while (ex.InnerException != null)
                 {
-                    exceptionMessage = " " + ex.InnerException.Message;
+                    exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
@@ -489,7 +489,7 @@ namespace CaltaRa.ToolControls
                 var stackTrace = ex;
                 while (ex.InnerException != null)
                 {
-                    exceptionMessage = " " + ex.InnerException.Message;
+                    exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
@@ -536,7 +536,7 @@ namespace CaltaRa.ToolControls
                 var stackTrace = ex;
                 while (ex.InnerException != null)
                 {
-                    exceptionMessage = " " + ex.InnerException.Message;
+                    exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
                 exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;

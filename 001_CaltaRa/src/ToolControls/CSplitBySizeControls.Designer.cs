@@ -311,6 +311,7 @@ namespace CaltaRa.ToolControls
         {
             if (drpdwn_SizeUnit.Text == "KB")
             {
+                upDwn_SizeUpto.Maximum = new decimal(new int[] { 1569325056, 23283064, 0, 0 });
                 upDwn_SizeUpto.Minimum = 1024;
             }
             else if (drpdwn_SizeUnit.Text == "MB")

@@ -209,7 +209,7 @@ namespace CaltaRa.ToolControls
                 // from the outermost one.
                 while (exp.InnerException != null)
                 {
-                    strError = " " + exp.InnerException.Message;
+                    strError += " " + exp.InnerException.Message;
                     exp = exp.InnerException;
                 }
                 strError = strError + " Stack Trace: " + ex.StackTrace;
@@ -342,7 +342,7 @@ namespace CaltaRa.ToolControls
                 Exception ex = exp;
                 while (exp.InnerException != null)
                 {
-                    strError = " " + exp.InnerException.Message;
+                    strError += " " + exp.InnerException.Message;
                     exp = exp.InnerException;
                 }
                 strError = strError + " Stack Trace: " + ex.StackTrace;
@@ -414,9 +414,9 @@ namespace CaltaRa.ToolControls
                         CMessageBox.Show("Invalid sheet range. Please check the sheet range.");
                         return blnRes;
                     }
-                    // This check runs after the order check. With start 0, the user sees this
-                    // message only if end is 0 or more.
-                    if (intStartSheet == 0)
+                    // This check runs after the order check. With start 0 or below, the user sees
+                    // this message only if end is not below start.
+                    if (intStartSheet <= 0)
                     {
                         m_objLogger.WriteLog("Start index sheet cannot be 0. Please enter valid sheet range.");
                         CMessageBox.Show("Start index sheet cannot be 0. Please enter valid sheet range.");
@@ -511,7 +511,7 @@ namespace CaltaRa.ToolControls
                 Exception ex = exp;
                 while (exp.InnerException != null)
                 {
-                    strError = " " + exp.InnerException.Message;
+                    strError += " " + exp.InnerException.Message;
                     exp = exp.InnerException;
                 }
                 strError = strError + " Stack Trace: " + ex.StackTrace;
@@ -591,7 +591,7 @@ namespace CaltaRa.ToolControls
                 Exception ex = exp;
                 while (exp.InnerException != null)
                 {
-                    strError = " " + exp.InnerException.Message;
+                    strError += " " + exp.InnerException.Message;
                     exp = exp.InnerException;
                 }
                 strError = strError + " Stack Trace: " + ex.StackTrace;
@@ -659,7 +659,7 @@ namespace CaltaRa.ToolControls
                         CMessageBox.Show("Invalid sheet range. Please check the sheet range.");
                         return blnRes;
                     }
-                    if (intStartSheet == 0)
+                    if (intStartSheet <= 0)
                     {
                         m_objLogger.WriteLog("Start index sheet cannot be 0. Please enter valid sheet range.");
                         CMessageBox.Show("Start index sheet cannot be 0. Please enter valid sheet range.");
@@ -695,7 +695,7 @@ namespace CaltaRa.ToolControls
                 Exception ex = exp;
                 while (exp.InnerException != null)
                 {
-                    strError = " " + exp.InnerException.Message;
+                    strError += " " + exp.InnerException.Message;
                     exp = exp.InnerException;
                 }
                 strError = strError + " Stack Trace: " + ex.StackTrace;

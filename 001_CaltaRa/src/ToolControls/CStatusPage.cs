@@ -169,7 +169,8 @@ namespace CaltaRa.ToolControls
                 // With IsCreateFolder, output goes to a new "<ToolName>" folder under
                 // DestinationPath. If that folder exists, "<ToolName>(1)", "<ToolName>(2)" and so
                 // on are tried until a free name is found, so earlier runs are never overwritten.
-                if (m_objSplitAndMergeOptions.IsCreateFolder)
+                // Merge makes its own folder below, so it skips this one.
+                if (m_objSplitAndMergeOptions.IsCreateFolder && m_strUserChoice != "Merge")
                 {
                     int folderCount = 1;
                     strPath = Path.Combine(m_objSplitAndMergeOptions.DestinationPath, CProjectAttribute.GetToolName());
@@ -187,8 +188,7 @@ namespace CaltaRa.ToolControls
                     m_strOutputLocation = strPath;
                 }
 
-                // Merge always gets a fresh numbered folder of its own by the same naming rule,
-                // and it replaces any output location chosen above.
+                // Merge always gets a fresh numbered folder of its own by the same naming rule.
                 if (m_strUserChoice == "Merge")
                 {
                     int folderCount = 1;
