@@ -282,8 +282,9 @@ namespace CaltaRa.CommonAssets
         }
         /// <summary>
         /// Only shows or hides buttons; the first page hides the ones that share its slots, while
-        /// the later pages let visibility from earlier pages carry over. strUserChoice must be exactly "Split" or "Merge"; any other value changes nothing
-        /// on the choice and process pages.
+        /// the later pages let visibility from earlier pages carry over. strUserChoice must be
+        /// exactly "Split" or "Merge"; any other value changes nothing on the choice and process
+        /// pages.
         /// </summary>
         public void DisplayButtons(int iPageIndex, String strUserChoice, Boolean isProcessComplete)
         {
