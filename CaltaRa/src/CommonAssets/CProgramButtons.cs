@@ -60,26 +60,26 @@ namespace CaltaRa.CommonAssets
                 // Assigned first so the catch block below has a logger if layout fails.
                 m_objLogger = objLogger;
 
-                int buttonWidth = Convert.ToInt32(93);
-                int buttonHeight = Convert.ToInt32(27);
-                int panelmarginSpace = Convert.ToInt32(15);
+                int buttonWidth = 93;
+                int buttonHeight = 27;
+                int panelmarginSpace = 15;
                 Point firstButtonLocation = new Point();
                 Point secondButtonLocation = new Point();
                
-                  // Right slot: 15 px from the panel's right edge. For a 600 px wide panel, xaxis
-                  // = 600 - 15 - 93 = 492.
-                  int xaxis =  panel.Width - panelmarginSpace - buttonWidth;
+                  // Right slot: 15 px from the panel's right edge. For a 600 px wide panel,
+                  // secondButtonX = 600 - 15 - 93 = 492.
+                  int secondButtonX =  panel.Width - panelmarginSpace - buttonWidth;
                    // Left slot sits 5 px (15 - 10) left of the right slot: 492 - 5 - 93 = 394 for
-                   // a 600 px panel. The name says y but this is an X coordinate.
-                   int yaxis = xaxis - (panelmarginSpace-10) -buttonWidth;
+                   // a 600 px panel.
+                   int firstButtonX = secondButtonX - (panelmarginSpace-10) -buttonWidth;
              
                     // Both slots share one row 15 px above the bottom: a 400 px high panel gives
                     // 400 - 15 - 27 = 358.
-                    int ln = panel.Height - panelmarginSpace - buttonHeight;
-                    firstButtonLocation.X = yaxis;
-                    firstButtonLocation.Y = ln;
-                    secondButtonLocation.X = xaxis;
-                    secondButtonLocation.Y = ln;
+                    int buttonRowY = panel.Height - panelmarginSpace - buttonHeight;
+                    firstButtonLocation.X = firstButtonX;
+                    firstButtonLocation.Y = buttonRowY;
+                    secondButtonLocation.X = secondButtonX;
+                    secondButtonLocation.Y = buttonRowY;
                  
       
 
@@ -242,7 +242,7 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 // Each pass appends the inner message, so every message is kept; the stack trace
                 // comes from the outermost exception.
                 while (ex.InnerException != null)
@@ -250,7 +250,7 @@ namespace CaltaRa.CommonAssets
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 // Failures are logged and swallowed, so a partial set of buttons may be left on
                 // the panel and some fields stay null.
                 m_objLogger.WriteLog(strErrorMessage, 197, "CreateButtons");
@@ -346,13 +346,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 85, "DisplayButtons");
             }
         }
@@ -365,8 +365,8 @@ namespace CaltaRa.CommonAssets
             try
             {
                 m_objLogger.WriteLog("Cancel button clicked.", 93, "btn_Cancel_Click");
-                DialogResult result1 = MessageBox.Show("Do you want to stop the process.", CProjectAttribute.GetToolName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result1 == System.Windows.Forms.DialogResult.No)
+                DialogResult dialogResult = MessageBox.Show("Do you want to stop the process.", CProjectAttribute.GetToolName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dialogResult == System.Windows.Forms.DialogResult.No)
                 {
                     return;
                 }
@@ -377,13 +377,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 116, "btn_Cancel_Click");
             }
         }
@@ -399,13 +399,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 138, "btn_Back_Click");
             }
         }
@@ -421,13 +421,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 160, "btn_Next_Click");
             }
         }
@@ -447,13 +447,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 183, "btn_Split_Click");
             }
         }
@@ -469,13 +469,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 206, "btn_Merge_Click");
             }
         }
@@ -494,13 +494,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 228, "btn_Home_Click");
             }
         }
@@ -516,13 +516,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 250, "btn_Finish_Click");
             }
         }

@@ -15,8 +15,8 @@ namespace CaltaRa.CommonAssets
             Color myColor = new Color();
             try
             {
-                ENCompanyIcon x = CProjectAttribute.GetCompanyIconType();
-                if (x == ENCompanyIcon.KERNEL)
+                ENCompanyIcon companyIcon = CProjectAttribute.GetCompanyIconType();
+                if (companyIcon == ENCompanyIcon.KERNEL)
                 {
                     switch (iIndex)
                     {
@@ -40,12 +40,12 @@ namespace CaltaRa.CommonAssets
                             break;
                     }
                 }
-                else if (x == ENCompanyIcon.JALRATIA)
+                else if (companyIcon == ENCompanyIcon.JALRATIA)
                 {
                     // JALRATIA uses one colour for every index.
                     myColor = Color.FromArgb(0, 151, 255);
                 }
-                else if (x == ENCompanyIcon.OBVEZA)
+                else if (companyIcon == ENCompanyIcon.OBVEZA)
                 {
                     switch (iIndex)
                     {
@@ -99,13 +99,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 objLogger.WriteLog(strErrorMessage, 360, "GetColor");
             }
             return myColor;

@@ -84,13 +84,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 objLogger.WriteLog(strErrorMessage, 75, "InitializeCustomSupportPanel");
             }
             return flowLayoutPanelLeftSide;
@@ -106,22 +106,22 @@ namespace CaltaRa.CommonAssets
             {
                 foreach (Control ctr in flowLayoutPanel.Controls)
                 {
-                    Button ClickedButton = ctr as Button;
-                    if (Convert.ToInt32(ClickedButton.Tag) == (int)ENSupportPanel.BUY)
-                        ClickedButton.Hide();
+                    Button objButton = ctr as Button;
+                    if (Convert.ToInt32(objButton.Tag) == (int)ENSupportPanel.BUY)
+                        objButton.Hide();
                 }
             }
             catch (Exception ex)
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 objLogger.WriteLog(strErrorMessage, 103, "HideBuyButton");
             }
         }
@@ -132,22 +132,22 @@ namespace CaltaRa.CommonAssets
             {
                 foreach (Control ctr in flowLayoutPanel.Controls)
                 {
-                    Button ClickedButton = ctr as Button;
-                    if (Convert.ToInt32(ClickedButton.Tag) == (int)ENSupportPanel.BUY)
-                        ClickedButton.Show();
+                    Button objButton = ctr as Button;
+                    if (Convert.ToInt32(objButton.Tag) == (int)ENSupportPanel.BUY)
+                        objButton.Show();
                 }
             }
             catch (Exception ex)
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 objLogger.WriteLog(strErrorMessage, 130, "ShowBuyButton");
             }
         }
@@ -164,13 +164,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 151, "Btn_MouseLeave");
             }
         }
@@ -191,13 +191,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 182, "Btn_MouseEnter");
             }
         }
@@ -215,13 +215,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 217, "Btn_Click");
             }
         }
@@ -259,13 +259,13 @@ namespace CaltaRa.CommonAssets
             {
                 String strErrorMessage = String.Empty;
                 strErrorMessage = ex.Message;
-                Exception inn = ex;
+                Exception objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                strErrorMessage = strErrorMessage + " Stack Trace: " + inn.StackTrace;
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(strErrorMessage, 258, "ToolTipMessage");
             }
             return toolTipMessage;

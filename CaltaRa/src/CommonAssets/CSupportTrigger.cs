@@ -148,20 +148,21 @@ namespace CaltaRa.CommonAssets
             }
             catch (Exception ex)
             {
-                string lstrErrorMessage1 = string.Empty;
-                lstrErrorMessage1 = ex.Message;
+                string strErrorMessage = string.Empty;
+                strErrorMessage = ex.Message;
 
-                Exception rootexp = ex;
+                Exception objOriginalException = ex;
 
                 // Walks the whole InnerException chain so every nested message is logged. The
-                // stack trace comes from the outermost exception only, which is kept in rootexp.
+                // stack trace comes from the outermost exception only, which is kept in
+                // objOriginalException.
                 while (ex.InnerException != null)
                 {
-                    lstrErrorMessage1 += " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                lstrErrorMessage1 = lstrErrorMessage1 + " Stack Trace: " + rootexp.StackTrace;
-                objLogger.WriteLog(lstrErrorMessage1, 512, System.Reflection.MethodInfo.GetCurrentMethod().Name);
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
+                objLogger.WriteLog(strErrorMessage, 512, System.Reflection.MethodInfo.GetCurrentMethod().Name);
             }
         }
     }

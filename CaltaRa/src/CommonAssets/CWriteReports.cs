@@ -47,18 +47,18 @@ namespace CaltaRa.CommonAssets
             }
             catch (Exception ex)
             {
-                string lstrErrorMessage1 = string.Empty;
-                lstrErrorMessage1 = ex.Message;
+                string strErrorMessage = string.Empty;
+                strErrorMessage = ex.Message;
 
-                Exception rootexp = ex;
+                Exception objOriginalException = ex;
 
                 while (ex.InnerException != null)
                 {
-                    lstrErrorMessage1 += " " + ex.InnerException.Message;
+                    strErrorMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                lstrErrorMessage1 = lstrErrorMessage1 + " Stack Trace: " + rootexp.StackTrace;
-                logger.WriteLog(lstrErrorMessage1, 46, System.Reflection.MethodInfo.GetCurrentMethod().Name);
+                strErrorMessage = strErrorMessage + " Stack Trace: " + objOriginalException.StackTrace;
+                logger.WriteLog(strErrorMessage, 46, System.Reflection.MethodInfo.GetCurrentMethod().Name);
             }
         }
     }

@@ -181,13 +181,13 @@ namespace CaltaRa.ToolControls
             {
                 string exceptionMessage = string.Empty;
                 exceptionMessage = ex.Message;
-                var stackTrace = ex;
+                var objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
+                exceptionMessage += " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(exceptionMessage, 130, "btn_AddFile_Click");
             }
         }
@@ -249,13 +249,13 @@ namespace CaltaRa.ToolControls
             {
                 string exceptionMessage = string.Empty;
                 exceptionMessage = ex.Message;
-                var stackTrace = ex;
+                var objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
+                exceptionMessage += " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(exceptionMessage, 177, "btn_RemoveFile_Click");
             }
         }
@@ -317,13 +317,13 @@ namespace CaltaRa.ToolControls
             {
                 string exceptionMessage = string.Empty;
                 exceptionMessage = ex.Message;
-                var stackTrace = ex;
+                var objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
+                exceptionMessage += " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(exceptionMessage, 225, "chkBox_SelectAll_CheckedChanged");
             }
         }
@@ -378,13 +378,13 @@ namespace CaltaRa.ToolControls
             {
                 string exceptionMessage = string.Empty;
                 exceptionMessage = ex.Message;
-                var stackTrace = ex;
+                var objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
+                exceptionMessage += " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(exceptionMessage, 265, "dataGridView_AddFiles_CellContentClick");
             }
         }
@@ -486,13 +486,13 @@ namespace CaltaRa.ToolControls
             {
                 string exceptionMessage = string.Empty;
                 exceptionMessage = ex.Message;
-                var stackTrace = ex;
+                var objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
+                exceptionMessage += " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(exceptionMessage, 351, "Validate");
             }
             return rtnVal;
@@ -533,13 +533,13 @@ namespace CaltaRa.ToolControls
             {
                 string exceptionMessage = string.Empty;
                 exceptionMessage = ex.Message;
-                var stackTrace = ex;
+                var objOriginalException = ex;
                 while (ex.InnerException != null)
                 {
                     exceptionMessage += " " + ex.InnerException.Message;
                     ex = ex.InnerException;
                 }
-                exceptionMessage += " Stack Trace: " + stackTrace.StackTrace;
+                exceptionMessage += " Stack Trace: " + objOriginalException.StackTrace;
                 m_objLogger.WriteLog(exceptionMessage, 385, "SetSelectedFiles");
             }
         }
