@@ -11,7 +11,7 @@ namespace CaltaRa
             InitializeComponent();
 
             ToolTip objTool = new ToolTip();
-            objTool.SetToolTip(btn_Ok, ("OK"));
+            objTool.SetToolTip(btn_Ok, "OK");
             // Width 300 with height 0 makes the auto-sized label wrap at 300 pixels while growing
             // in height without limit.
             lbl_Message.MaximumSize = new Size(300, 0);

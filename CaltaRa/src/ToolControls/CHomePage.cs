@@ -234,7 +234,7 @@ namespace CaltaRa.ToolControls
                 m_objLogger.WriteLog("Split button was clicked.");
                 // The button's caption is what is passed on, so changing the text "Split" changes
                 // the value the main window receives.
-                m_objChoiceButtonClicked(btn_Split.Text.ToString());
+                m_objChoiceButtonClicked(btn_Split.Text);
             }
             catch (Exception ex)
             {
@@ -261,7 +261,7 @@ namespace CaltaRa.ToolControls
                 m_objLogger.WriteLog("Merge button was clicked.");
                 // The caption "Merge" is passed on as the choice, so the same rule as for the
                 // split button applies.
-                m_objChoiceButtonClicked(btn_Merge.Text.ToString());
+                m_objChoiceButtonClicked(btn_Merge.Text);
             }
             catch (Exception ex)
             {

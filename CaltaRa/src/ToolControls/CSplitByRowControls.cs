@@ -93,7 +93,7 @@ namespace CaltaRa.ToolControls
 
         public string GetOutput()
         {
-            return drpdwn_Output.Text.ToString();
+            return drpdwn_Output.Text;
         }
 
         public string GetStartSheet()
@@ -162,13 +162,13 @@ namespace CaltaRa.ToolControls
             int output = 0;
             // A parse of zero is forced to 1, so "0" or "00" becomes "1"; empty text fails the
             // parse and is left empty.
-            if (int.TryParse(txt_RowsAsHeading.Text.ToString(), out output))
+            if (int.TryParse(txt_RowsAsHeading.Text, out output))
             {
                 if (output == 0)
                 {
                     // Setting Text raises TextChanged again, but "1" parses as nonzero so it does
                     // not loop.
-                    txt_RowsAsHeading.Text = 1.ToString();
+                    txt_RowsAsHeading.Text = "1";
                 }
             }
         }

@@ -498,7 +498,7 @@ namespace CaltaRa.ToolControls
 
                 // The fourth header reuses the status column's caption, so it reads "Split Status"
                 // or "Merge Status".
-                string[] strHeader = { "Source Path", "Destination Path", "Record Count", dtGrdView_Status.Columns[2].HeaderText.ToString() };
+                string[] strHeader = { "Source Path", "Destination Path", "Record Count", dtGrdView_Status.Columns[2].HeaderText };
                 string[][] strData = new string[dtGrdView_Status.RowCount][];
 
                 for (int i = 0, iLen = dtGrdView_Status.RowCount; i < iLen; i++)
