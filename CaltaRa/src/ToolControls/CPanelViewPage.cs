@@ -97,7 +97,7 @@ namespace CaltaRa.ToolControls
 
             objNavigatePageArr[0] = BackPage;
             objNavigatePageArr[1] = NextPage;
-            objNavigatePageArr[2] = GoTopHomePage;
+            objNavigatePageArr[2] = GoToHomePage;
             objNavigatePageArr[3] = FinishWizard;
             objNavigatePageArr[4] = CancelProcess;
             m_objProgramButtons = new CProgramButtons(pnl_NavigationFlow, objNavigatePageArr, m_objLogger);
@@ -223,9 +223,9 @@ namespace CaltaRa.ToolControls
                                                         new CSplitOption(m_objLogger,m_objSplitAndMergeOptions,m_objBrowse),
                                                         new CStatusPage(m_objLogger,m_strGoForChoice, m_objSplitAndMergeOptions, ControlsUpdate, m_isLicenseActivate, CancellationTokenSource)};
 
-                    CSelectFiles newuc = (CSelectFiles)m_UserControlsArr[iPageIndex];
+                    CSelectFiles objSelectFiles = (CSelectFiles)m_UserControlsArr[iPageIndex];
                     pnl_MainControl.Controls.Clear();
-                    pnl_MainControl.Controls.Add(newuc);
+                    pnl_MainControl.Controls.Add(objSelectFiles);
                 }
                 else if (strGoForChoice == strChoice_For_Merge)
                 {
@@ -235,9 +235,9 @@ namespace CaltaRa.ToolControls
                                                             new CMergeOption(m_objLogger, m_objSplitAndMergeOptions, m_objBrowse),
                                                             new CStatusPage(m_objLogger, m_strGoForChoice, m_objSplitAndMergeOptions, ControlsUpdate, m_isLicenseActivate, CancellationTokenSource)};
 
-                    CSelectFiles newuc = (CSelectFiles)m_UserControlsArr[iPageIndex];
+                    CSelectFiles objSelectFiles = (CSelectFiles)m_UserControlsArr[iPageIndex];
                     pnl_MainControl.Controls.Clear();
-                    pnl_MainControl.Controls.Add(newuc);
+                    pnl_MainControl.Controls.Add(objSelectFiles);
                 }
 
             }
@@ -260,7 +260,7 @@ namespace CaltaRa.ToolControls
 
         #region Button Events
 
-        private void GoTopHomePage()
+        private void GoToHomePage()
         {
 
             try
@@ -298,7 +298,7 @@ namespace CaltaRa.ToolControls
 
                 if (iPageIndex == 0)
                 {
-                    GoTopHomePage();
+                    GoToHomePage();
                 }
                 // Guards only the upper bound. Nothing here stops the index going below zero; if
                 // it does, LoadPage indexes out of range and the exception is logged there.

@@ -20,7 +20,7 @@ namespace CaltaRa.ToolControls
         /// assembly. Load reads it, and each successful validation overwrites it with the trimmed
         /// destination path.
         /// </summary>
-        private string strAssemblyLocation = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Path.txt";
+        private string strSavedPathFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Path.txt";
         private string strDestinationOutputPath = string.Empty;
         private ISplitAndMergeOptions m_objSplitAndMergeOptions = null;
         private IBrowse m_objBrowse = null;
@@ -122,9 +122,9 @@ namespace CaltaRa.ToolControls
             // within one control.
             lock (objLock)
             {
-                if (File.Exists(strAssemblyLocation))
+                if (File.Exists(strSavedPathFile))
                 {
-                    strDestinationOutputPath = File.ReadAllText(strAssemblyLocation);
+                    strDestinationOutputPath = File.ReadAllText(strSavedPathFile);
                 }
             }
 
@@ -500,7 +500,7 @@ namespace CaltaRa.ToolControls
                 string strText = txt_DestinationPath.Text.Trim();
                 lock (objLock)
                 {
-                    File.WriteAllText(strAssemblyLocation, strText);
+                    File.WriteAllText(strSavedPathFile, strText);
                 }
 
             }
@@ -578,7 +578,7 @@ namespace CaltaRa.ToolControls
                 string strText = txt_DestinationPath.Text.Trim();
                 lock (objLock)
                 {
-                    File.WriteAllText(strAssemblyLocation, strText);
+                    File.WriteAllText(strSavedPathFile, strText);
                 }
 
                 
@@ -684,7 +684,7 @@ namespace CaltaRa.ToolControls
                 string strText = txt_DestinationPath.Text.Trim();
                 lock (objLock)
                 {
-                    File.WriteAllText(strAssemblyLocation, strText);
+                    File.WriteAllText(strSavedPathFile, strText);
                 }
 
             }

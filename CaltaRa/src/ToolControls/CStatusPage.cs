@@ -457,15 +457,15 @@ namespace CaltaRa.ToolControls
                     dtGrdView_Status.Invoke(new MethodInvoker(() => UpdateProgress(iRowIndex, strStatus, iRecordCount, iSuccessCount, iFailureCount)));
                 }
                 else {
-                    DataGridViewCell cell = dtGrdView_Status.Rows[iRowIndex].Cells[2];
-                    cell.Value = strStatus;
-                    DataGridViewCell cell1 = dtGrdView_Status.Rows[iRowIndex].Cells[1];
-                    cell1.Value = iRecordCount;
+                    DataGridViewCell objStatusCell = dtGrdView_Status.Rows[iRowIndex].Cells[2];
+                    objStatusCell.Value = strStatus;
+                    DataGridViewCell objRecordCountCell = dtGrdView_Status.Rows[iRowIndex].Cells[1];
+                    objRecordCountCell.Value = iRecordCount;
 
                     // Invalidating both cells forces a repaint, so CellPainting runs again and
                     // recolours the status cell for its new text.
-                    dtGrdView_Status.InvalidateCell(cell1);
-                    dtGrdView_Status.InvalidateCell(cell);
+                    dtGrdView_Status.InvalidateCell(objRecordCountCell);
+                    dtGrdView_Status.InvalidateCell(objStatusCell);
 
                     lbl_SuccessFileCount.Text = iSuccessCount.ToString();
                     lbl_FailedFileCount.Text = iFailureCount.ToString();
