@@ -102,7 +102,7 @@ namespace CaltaRa.ToolControls
             {
                 m_objLogger.WriteLog("Adding files.", 67, "btn_AddFile_Click");
                 bool bln_FilesExisting = false;
-                var PreferedSelectedDirectory = Properties.Settings.Default.LastUsedDirectory;
+                var strLastUsedDirectory = Properties.Settings.Default.LastUsedDirectory;
 
                 /*Open a file dialog box for the user to select file.*/
                 using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
@@ -117,8 +117,8 @@ namespace CaltaRa.ToolControls
                     }
                     openFileDialog1.Title = Properties.Settings.ToolName;
                     // With no saved directory, the dialog opens in the user's Documents folder.
-                    openFileDialog1.InitialDirectory = string.IsNullOrEmpty(PreferedSelectedDirectory) ?
-                        Environment.GetFolderPath(Environment.SpecialFolder.Personal) : PreferedSelectedDirectory;
+                    openFileDialog1.InitialDirectory = string.IsNullOrEmpty(strLastUsedDirectory) ?
+                        Environment.GetFolderPath(Environment.SpecialFolder.Personal) : strLastUsedDirectory;
                     openFileDialog1.Multiselect = true;
                     // The process's current directory is put back after the dialog closes, so
                     // later relative paths are not affected by browsing.
